@@ -639,4 +639,45 @@ namespace AxWebPDFLib
             }
         }
     }
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxWebPDFCtrlEventMulticaster : _IWebPDFCtrlEvents
+    {
+        private AxWebPDFCtrl parent;
+
+        public AxWebPDFCtrlEventMulticaster(AxWebPDFCtrl parent)
+        {
+            this.parent = parent;
+        }
+
+        public virtual void OnSaveNetFileError(int errorCode, string errorMessage)
+        {
+            _IWebPDFCtrlEvents_OnSaveNetFileErrorEvent onEvent = new _IWebPDFCtrlEvents_OnSaveNetFileErrorEvent(errorCode, errorMessage);
+            this.parent.RaiseOnOnSaveNetFileError(this.parent, onEvent);
+        }
+
+        public virtual void OnNetFileSaved(string response)
+        {
+            _IWebPDFCtrlEvents_OnNetFileSavedEvent onEvent = new _IWebPDFCtrlEvents_OnNetFileSavedEvent(response);
+            this.parent.RaiseOnOnNetFileSaved(this.parent, onEvent);
+        }
+
+        public virtual void OnFileOpened(bool success)
+        {
+            _IWebPDFCtrlEvents_OnFileOpenedEvent onEvent = new _IWebPDFCtrlEvents_OnFileOpenedEvent(success);
+            this.parent.RaiseOnOnFileOpened(this.parent, onEvent);
+        }
+
+        public virtual void OnInsertResult(int resultCode, string resultMessage)
+        {
+            _IWebPDFCtrlEvents_OnInsertResultEvent onEvent = new _IWebPDFCtrlEvents_OnInsertResultEvent(resultCode, resultMessage);
+            this.parent.RaiseOnOnInsertResult(this.parent, onEvent);
+        }
+
+        public virtual void OnSealDeleted(bool success)
+        {
+            _IWebPDFCtrlEvents_OnSealDeletedEvent onEvent = new _IWebPDFCtrlEvents_OnSealDeletedEvent(success);
+            this.parent.RaiseOnOnSealDeleted(this.parent, onEvent);
+        }
+    }
 }

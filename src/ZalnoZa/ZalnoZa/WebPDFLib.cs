@@ -506,4 +506,234 @@ namespace WebPDFLib
             GC.SuppressFinalize(this);
         }
     }
+    
+    
+    [ComImport]
+    [Guid("2165B944-5455-43D9-BB54-006552CCFD4C")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface _IWebPDFCtrlEvents
+    {
+        
+        void OnSaveNetFileError(int errorCode, string errorMessage);
+        
+        void OnNetFileSaved(string response);
+        
+        void OnFileOpened(bool success);
+        
+        void OnInsertResult(int resultCode, string resultMessage);
+        
+        void OnSealDeleted(bool success);
+    }
+    
+    
+    [ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler(int errorCode, string errorMessage);
+    
+    [ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnNetFileSavedEventHandler(string response);
+    
+    [ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnFileOpenedEventHandler(bool success);
+    
+    [ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnInsertResultEventHandler(int resultCode, string resultMessage);
+    
+    [ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnSealDeletedEventHandler(bool success);
+    
+    
+    [ComEventInterface(typeof(_IWebPDFCtrlEvents), typeof(_IWebPDFCtrlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IWebPDFCtrlEvents_Event
+    {
+        
+        void add_OnSaveNetFileError(_IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler handler);
+        
+        void remove_OnSaveNetFileError(_IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler handler);
+        
+        void add_OnNetFileSaved(_IWebPDFCtrlEvents_OnNetFileSavedEventHandler handler);
+        
+        void remove_OnNetFileSaved(_IWebPDFCtrlEvents_OnNetFileSavedEventHandler handler);
+        
+        void add_OnFileOpened(_IWebPDFCtrlEvents_OnFileOpenedEventHandler handler);
+        
+        void remove_OnFileOpened(_IWebPDFCtrlEvents_OnFileOpenedEventHandler handler);
+        
+        void add_OnInsertResult(_IWebPDFCtrlEvents_OnInsertResultEventHandler handler);
+        
+        void remove_OnInsertResult(_IWebPDFCtrlEvents_OnInsertResultEventHandler handler);
+        
+        void add_OnSealDeleted(_IWebPDFCtrlEvents_OnSealDeletedEventHandler handler);
+        
+        void remove_OnSealDeleted(_IWebPDFCtrlEvents_OnSealDeletedEventHandler handler);
+    }
+    
+    
+    public enum SealTSType
+    {
+        
+        SEAL_TS_NONE = 0,
+    }
+    
+    
+    public enum ToolbarButtonType
+    {
+    }
+    
+    
+    public interface PDFBookmarks
+    {
+    }
+    
+    
+    public interface BatchSealInfo
+    {
+    }
+    
+    
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IWebPDFCtrl
+    {
+        
+        [DispId(1)]
+        uint AsynMode { set; }
+        
+        [DispId(2)]
+        string FormFileParam { set; }
+        
+        [DispId(3)]
+        string ServerFileName { set; }
+        
+        [DispId(4)]
+        string LocalFileName { set; }
+        
+        [DispId(5)]
+        int ExceptionMode { set; }
+        
+        uint GetVersion();
+        
+        void OpenLocalFile(string lpszFile);
+        
+        void OpenNetFile(string lpszURL, bool bShowPrg);
+        
+        void SaveLocalFile(string lpszFile);
+        
+        string SaveNetFile(string lpszURL, bool bShowPrg);
+        
+        uint GetErrCode();
+        
+        string GetErrMsg();
+        
+        void CloseFile();
+        
+        int GetSealCount();
+        
+        void InsertSeal(int lPageNO, int lX, int lY, string lpszSealSN, string lpszPwd, SealTSType eSealTSType);
+        
+        bool VerifyAllSeal();
+        
+        void InsertSeal2(int lPageNO, int lX, int lY, SealTSType eSealTSType);
+        
+        void SealKeyWord(string lpszKeyWord, SealTSType eSealTSType);
+        
+        void LockSeal(bool bLock);
+        
+        int GetPageCount();
+        
+        void InsertSealInfo(string lpszFile, string lpszSealInfo);
+        
+        PDFBookmarks BeginBookmark();
+        
+        void EndBookmark(PDFBookmarks lpBookmarks);
+        
+        void GotoBookmark(string lpszTitle, bool bExactMatch);
+        
+        BatchSealInfo BeginBatchSeal(string lpszFile, SealTSType eSealTSType);
+        
+        void BatchSeal(string lpszFile, BatchSealInfo lpSealInfo);
+        
+        void EndBatchSeal(BatchSealInfo lpSealInfo);
+        
+        string GetSealInfo(int iIndex);
+        
+        void ShowToolbar(bool bShow);
+        
+        string GetSealPicB64();
+        
+        void InsertSealInfo2(string lpszSealInfo);
+        
+        string GetAllSealPicB64();
+        
+        void Print();
+        
+        string BatchSeal2(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo);
+        
+        void OpenLocalFile3(string lpszFile, SealTSType eSealTSType);
+        
+        BatchSealInfo BeginBatchSeal3();
+        
+        string BatchSeal3(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo);
+        
+        void EndBatchSeal3(BatchSealInfo lpSealInfo);
+        
+        void DisableSealFunc(bool bDisableSealFunc);
+        
+        void MessageBox_Pack(string lpszSource, bool bLocal, string lpszText, int lType);
+        
+        bool VerifyAllSeal_Pack(string lpszSource, bool bLocal);
+        
+        int GetSealCount_Pack(string lpszSource, bool bLocal);
+        
+        void InsertSeal_Pack(string lpszSource, bool bLocal, int lPageNO, int lX, int lY);
+        
+        void ResizeWin(int lWidth, int lHeight);
+        
+        void SetToolbarButtonVisible(ToolbarButtonType enumTBtnType, bool bVisible);
+    }
+    
+    
+    internal sealed partial class _IWebPDFCtrlEvents_EventProvider
+    {
+        
+        public void Finalize()
+        {
+            bool lockTaken;
+            lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count))
+                    {
+                        do 
+                        {
+                            _IWebPDFCtrlEvents_SinkHelper sinkHelper;
+                            sinkHelper = ((_IWebPDFCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+    }
 }

@@ -66,4 +66,65 @@ namespace XSCAToolLib
             GC.SuppressFinalize(this);
         }
     }
+    
+    
+    [ComImport]
+    [Guid("7C130ECB-4903-4B73-B452-9DA3F5798928")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface _ICAToolEvents
+    {
+    }
+    
+    
+    [ComEventInterface(typeof(_ICAToolEvents), typeof(_ICAToolEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ICAToolEvents_Event
+    {
+    }
+    
+    
+    internal sealed partial class _ICAToolEvents_EventProvider
+    {
+        
+        public void Finalize()
+        {
+            bool lockTaken;
+            lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count))
+                    {
+                        do 
+                        {
+                            _ICAToolEvents_SinkHelper sinkHelper;
+                            sinkHelper = ((_ICAToolEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+    }
 }

@@ -66,4 +66,65 @@ namespace XSKeyActivationCtlLib
             GC.SuppressFinalize(this);
         }
     }
+    
+    
+    [ComImport]
+    [Guid("78B6C7C4-4CDE-41AF-B339-5291EB62E249")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface _DXSKeyActivationCtlEvents
+    {
+    }
+    
+    
+    [ComEventInterface(typeof(_DXSKeyActivationCtlEvents), typeof(_DXSKeyActivationCtlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DXSKeyActivationCtlEvents_Event
+    {
+    }
+    
+    
+    internal sealed partial class _DXSKeyActivationCtlEvents_EventProvider
+    {
+        
+        public void Finalize()
+        {
+            bool lockTaken;
+            lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count))
+                    {
+                        do 
+                        {
+                            _DXSKeyActivationCtlEvents_SinkHelper sinkHelper;
+                            sinkHelper = ((_DXSKeyActivationCtlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+    }
 }

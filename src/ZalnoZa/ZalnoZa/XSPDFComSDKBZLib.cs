@@ -148,4 +148,66 @@ namespace XSPDFComSDKBZLib
             this.m_AfterNormalSealBtnDownDelegate = null;
         }
     }
+    
+    
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _DXSPDFComSDKBZEvents
+    {
+        
+        void AfterOpenFile();
+        
+        void AfterCloseFile();
+        
+        void AfterControlReady();
+        
+        void AfterUploadFile();
+        
+        void AfterDelSignature();
+        
+        void AfterSignPDF();
+        
+        void AfterAutoChageView();
+        
+        void AfterAddComment(ref string commentInfo);
+        
+        void AfterDeleteComment(ref string commentInfo);
+        
+        void AfterUpdateCommentInfo(ref string commentInfo);
+        
+        void AfterNormalSealBtnDown();
+    }
+    
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterOpenFileEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterCloseFileEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterControlReadyEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterUploadFileEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterDelSignatureEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterSignPDFEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterAutoChageViewEventHandler();
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterAddCommentEventHandler(ref string commentInfo);
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterDeleteCommentEventHandler(ref string commentInfo);
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterUpdateCommentInfoEventHandler(ref string commentInfo);
+    
+    [ComVisible(false)]
+    public delegate void _DXSPDFComSDKBZEvents_AfterNormalSealBtnDownEventHandler();
 }

@@ -23,4 +23,10 @@ namespace GallaRen
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void ClearAllFiles([In] bool bDelete);
 	}
+	[ComImport]
+	[Guid("679F8DA3-79DF-480A-88D6-4A70BC151DCC")]
+	[CoClass(typeof(FormPostClass))]
+	public interface FormPost : IFormPost
+	{
+	}
 }
