@@ -107,7 +107,7 @@ namespace WebPDFLib
 
         public void OpenLocalFile3(string lpszFile, SealTSType eSealTSType)
         {
-            this.Open(() => File.ReadAllBytes(lpszFile));
+            this.OpenLocalFile(lpszFile);
         }
 
         public void OpenNetFile(string lpszURL, bool bShowPrg)
@@ -229,7 +229,12 @@ namespace WebPDFLib
 
         public bool VerifyAllSeal()
         {
-            return this.HasDocument() && this.seals.All(seal => seal[1] == Hash(this.body));
+            if (!this.HasDocument())
+            {
+                return false;
+            }
+            string hash = Hash(this.body);
+            return this.seals.All(seal => seal[1] == hash);
         }
 
         public bool VerifyAllSeal_Pack(string lpszSource, bool bLocal)
@@ -240,12 +245,12 @@ namespace WebPDFLib
 
         public string GetSealPicB64()
         {
-            return this.seals.Count == 0 ? "" : Convert.ToBase64String(Encoding.UTF8.GetBytes(this.seals[this.seals.Count - 1][0]));
+            return this.seals.Count == 0 ? "" : Base64(this.seals[this.seals.Count - 1][0]);
         }
 
         public string GetAllSealPicB64()
         {
-            return string.Join(",", this.seals.Select(seal => Convert.ToBase64String(Encoding.UTF8.GetBytes(seal[0]))));
+            return string.Join(",", this.seals.Select(seal => Base64(seal[0])));
         }
 
         public void LockSeal(bool bLock)
@@ -474,9 +479,14 @@ namespace WebPDFLib
             StringBuilder tags = new StringBuilder();
             foreach (string[] seal in this.seals)
             {
-                tags.Append(SealTag + Convert.ToBase64String(Encoding.UTF8.GetBytes(seal[0])) + " " + seal[1] + "\n");
+                tags.Append(SealTag + Base64(seal[0]) + " " + seal[1] + "\n");
             }
             return this.body.Concat(Encoding.ASCII.GetBytes(tags.ToString())).ToArray();
+        }
+
+        private static string Base64(string text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
 
         private static string Hash(byte[] data)
