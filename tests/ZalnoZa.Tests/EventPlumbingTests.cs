@@ -1,6 +1,9 @@
 namespace ZalnoZa.Tests
 {
     using System.Collections.Generic;
+    using System.Linq;
+    using System.Reflection;
+    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using AxWebPDFLib;
     using WebPDFLib;
@@ -20,12 +23,12 @@ namespace ZalnoZa.Tests
             control.OnInsertResult += (sender, e) => seen.Add((sender == control) + " " + e.resultCode + " " + e.resultMessage);
             control.OnSealDeleted += (sender, e) => seen.Add((sender == control) + " " + e.bSuccess);
 
-            _IWebPDFCtrlEvents multicaster = new AxWebPDFCtrlEventMulticaster(control);
-            multicaster.OnSaveNetFileError(3, "disk full");
-            multicaster.OnNetFileSaved("stored");
-            multicaster.OnFileOpened(true);
-            multicaster.OnInsertResult(7, "no key");
-            multicaster.OnSealDeleted(false);
+            AxWebPDFCtrlEventMulticaster multicaster = new AxWebPDFCtrlEventMulticaster(control);
+            FireByDispId(multicaster, typeof(_IWebPDFCtrlEvents), 1, 3, "disk full");
+            FireByDispId(multicaster, typeof(_IWebPDFCtrlEvents), 2, "stored");
+            FireByDispId(multicaster, typeof(_IWebPDFCtrlEvents), 3, true);
+            FireByDispId(multicaster, typeof(_IWebPDFCtrlEvents), 4, 7, "no key");
+            FireByDispId(multicaster, typeof(_IWebPDFCtrlEvents), 5, false);
 
             Assert.Equal(new[] { "True 3 disk full", "True stored", "True True", "True 7 no key", "True False" }, seen);
         }
@@ -63,14 +66,20 @@ namespace ZalnoZa.Tests
             int opened = 0;
             sinkHelper.m_AfterOpenFileDelegate = () => opened++;
             sinkHelper.m_AfterAddCommentDelegate = (ref string commentInfo) => commentInfo = commentInfo + " (read)";
-            string info = "note";
+            object[] info = { "note" };
 
-            sinkHelper.AfterOpenFile();
-            sinkHelper.AfterCloseFile();
-            sinkHelper.AfterAddComment(ref info);
+            FireByDispId(sinkHelper, typeof(_DXSPDFComSDKBZEvents), 1);
+            FireByDispId(sinkHelper, typeof(_DXSPDFComSDKBZEvents), 2);
+            FireByDispId(sinkHelper, typeof(_DXSPDFComSDKBZEvents), 8, info);
 
             Assert.Equal(1, opened);
-            Assert.Equal("note (read)", info);
+            Assert.Equal("note (read)", info[0]);
+        }
+
+        // Calls the events interface's method that carries dispId, as a control's IDispatch::Invoke does.
+        private static void FireByDispId(object sink, System.Type events, int dispId, params object[] args)
+        {
+            events.GetMethods().Single(method => method.GetCustomAttribute<DispIdAttribute>()?.Value == dispId).Invoke(sink, args);
         }
 
         [Fact]

@@ -515,14 +515,19 @@ namespace WebPDFLib
     public interface _IWebPDFCtrlEvents
     {
         
+        [DispId(1)]
         void OnSaveNetFileError(int errorCode, string errorMessage);
         
+        [DispId(2)]
         void OnNetFileSaved(string response);
         
+        [DispId(3)]
         void OnFileOpened(bool success);
         
+        [DispId(4)]
         void OnInsertResult(int resultCode, string resultMessage);
         
+        [DispId(5)]
         void OnSealDeleted(bool success);
     }
     

@@ -154,26 +154,37 @@ namespace XSPDFComSDKBZLib
     public interface _DXSPDFComSDKBZEvents
     {
         
+        [DispId(1)]
         void AfterOpenFile();
         
+        [DispId(2)]
         void AfterCloseFile();
         
+        [DispId(3)]
         void AfterControlReady();
         
+        [DispId(4)]
         void AfterUploadFile();
         
+        [DispId(5)]
         void AfterDelSignature();
         
+        [DispId(6)]
         void AfterSignPDF();
         
+        [DispId(7)]
         void AfterAutoChageView();
         
+        [DispId(8)]
         void AfterAddComment(ref string commentInfo);
         
+        [DispId(9)]
         void AfterDeleteComment(ref string commentInfo);
         
+        [DispId(10)]
         void AfterUpdateCommentInfo(ref string commentInfo);
         
+        [DispId(11)]
         void AfterNormalSealBtnDown();
     }
     
