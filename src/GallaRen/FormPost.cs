@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace GallaRen
 {
 	[ComImport]
-	[TypeLibType((short)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[Guid("679F8DA3-79DF-480A-88D6-4A70BC151DCC")]
 	public interface IFormPost
 	{
