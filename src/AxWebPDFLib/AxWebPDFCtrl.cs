@@ -111,8 +111,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVersion", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = ocx.GetVersion();
-            return returnValue;
+            return ocx.GetVersion();
         }
 
         public virtual void OpenLocalFile(string lpszFile)
@@ -157,8 +156,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveNetFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.SaveNetFile(lpszURL, true);
-            return returnValue;
+            return ocx.SaveNetFile(lpszURL, true);
         }
 
         public virtual string SaveNetFile(string lpszURL, bool bShowPrg)
@@ -167,8 +165,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveNetFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.SaveNetFile(lpszURL, bShowPrg);
-            return returnValue;
+            return ocx.SaveNetFile(lpszURL, bShowPrg);
         }
 
         public virtual uint GetErrCode()
@@ -177,8 +174,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetErrCode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = ocx.GetErrCode();
-            return returnValue;
+            return ocx.GetErrCode();
         }
 
         public virtual string GetErrMsg()
@@ -187,8 +183,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetErrMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetErrMsg();
-            return returnValue;
+            return ocx.GetErrMsg();
         }
 
         public virtual void CloseFile()
@@ -206,8 +201,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSealCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ocx.GetSealCount();
-            return returnValue;
+            return ocx.GetSealCount();
         }
 
         public virtual void InsertSeal(int lPageNO, int lX, int lY, string lpszSealSN, string lpszPwd)
@@ -234,8 +228,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("VerifyAllSeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.VerifyAllSeal();
-            return returnValue;
+            return ocx.VerifyAllSeal();
         }
 
         public virtual void InsertSeal2(int lPageNO, int lX, int lY)
@@ -289,8 +282,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetPageCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ocx.GetPageCount();
-            return returnValue;
+            return ocx.GetPageCount();
         }
 
         public virtual void InsertSealInfo(string lpszFile, string lpszSealInfo)
@@ -308,8 +300,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BeginBookmark", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            PDFBookmarks returnValue = ocx.BeginBookmark();
-            return returnValue;
+            return ocx.BeginBookmark();
         }
 
         public virtual void EndBookmark(PDFBookmarks lpBookmarks)
@@ -345,8 +336,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BeginBatchSeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            BatchSealInfo returnValue = ocx.BeginBatchSeal(lpszFile, SealTSType.SEAL_TS_NONE);
-            return returnValue;
+            return ocx.BeginBatchSeal(lpszFile, SealTSType.SEAL_TS_NONE);
         }
 
         public virtual BatchSealInfo BeginBatchSeal(string lpszFile, SealTSType eSealTSType)
@@ -355,8 +345,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BeginBatchSeal", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            BatchSealInfo returnValue = ocx.BeginBatchSeal(lpszFile, eSealTSType);
-            return returnValue;
+            return ocx.BeginBatchSeal(lpszFile, eSealTSType);
         }
 
         public virtual void BatchSeal(string lpszFile, BatchSealInfo lpSealInfo)
@@ -383,8 +372,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSealInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetSealInfo(iIndex);
-            return returnValue;
+            return ocx.GetSealInfo(iIndex);
         }
 
         public virtual void ShowToolbar(bool bShow)
@@ -402,8 +390,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSealPicB64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetSealPicB64();
-            return returnValue;
+            return ocx.GetSealPicB64();
         }
 
         public virtual void InsertSealInfo2(string lpszSealInfo)
@@ -421,8 +408,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllSealPicB64", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetAllSealPicB64();
-            return returnValue;
+            return ocx.GetAllSealPicB64();
         }
 
         public virtual void Print()
@@ -440,8 +426,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BatchSeal2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.BatchSeal2(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
-            return returnValue;
+            return ocx.BatchSeal2(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
         }
 
         public virtual void OpenLocalFile3(string lpszFile)
@@ -468,8 +453,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BeginBatchSeal3", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            BatchSealInfo returnValue = ocx.BeginBatchSeal3();
-            return returnValue;
+            return ocx.BeginBatchSeal3();
         }
 
         public virtual string BatchSeal3(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo)
@@ -478,8 +462,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("BatchSeal3", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.BatchSeal3(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
-            return returnValue;
+            return ocx.BatchSeal3(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
         }
 
         public virtual void EndBatchSeal3(BatchSealInfo lpSealInfo)
@@ -515,8 +498,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("VerifyAllSeal_Pack", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.VerifyAllSeal_Pack(lpszSource, bLocal);
-            return returnValue;
+            return ocx.VerifyAllSeal_Pack(lpszSource, bLocal);
         }
 
         public virtual int GetSealCount_Pack(string lpszSource, bool bLocal)
@@ -525,8 +507,7 @@ namespace AxWebPDFLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSealCount_Pack", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ocx.GetSealCount_Pack(lpszSource, bLocal);
-            return returnValue;
+            return ocx.GetSealCount_Pack(lpszSource, bLocal);
         }
 
         public virtual void InsertSeal_Pack(string lpszSource, bool bLocal, int lPageNO, int lX, int lY)
